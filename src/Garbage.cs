@@ -181,22 +181,6 @@ namespace G_MEN
         Random random14 = new Random();
         Random random15 = new Random();
 
-        enum GameStates
-        {
-            TitleScreen,
-            Instructions,
-            PlayScreen,
-            Playing,
-            BuyScreen,
-            Paused,
-            Victory,
-            GameOver,
-            GameOver2,
-            Credits,
-            Geny,
-
-}
-
         Texture2D collectionTexture;
         List<Animation> collection;
 
