@@ -37,13 +37,13 @@ namespace G_MEN
                     // These checks are separate ifs, not an else chain. If several buttons are
                     // held in the same frame, each matching block runs in turn and the last
                     // assignment wins. Credits is checked after Instructions, which is checked
-                    // after Playing, and Exit is checked after all of them.
+                    // after PlayScreen, and Exit is checked after all of them.
                     if (GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)).Buttons.Start == ButtonState.Pressed || Keyboard.GetState().IsKeyDown(Keys.Space) == true)
                     {
-                        // Start or Space begins the first truck level, Playing. Nothing is reset
-                        // on this path, so it relies on Reset and Reset2 having been called when
-                        // the previous run ended.
-                        gameState = GameStates.Playing;
+                        // Start or Space opens the select screen, PlayScreen, where the mode is
+                        // chosen. Nothing is reset on this path, so it relies on Reset and Reset2
+                        // having been called when the previous run ended.
+                        gameState = GameStates.PlayScreen;
                         // Both snapshots are copied at every transition so that the previous state
                         // starts out equal to the current state in the new screen.
                         previousGamePadState = currentGamePadState;
