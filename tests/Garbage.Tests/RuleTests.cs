@@ -61,6 +61,7 @@ namespace Garbage.Tests
             Projectile shot = new Projectile();
             shot.Initialize(d.Game.GraphicsDevice.Viewport, laser, shupak.Position + new Vector2(20, 20));
             d.Get<List<Projectile>>("projectiles").Add(shot);
+            // No hobo fires again this frame.
             d.Set("previousFireTime", TimeSpan.FromDays(1));
             d.Spawn<hobos>("AddHobo", "hobos", shupak.Position);
             d.Frames(1);
