@@ -37,8 +37,6 @@ namespace G_MEN
 
         public void LoadContent(ContentManager content)
         {
-            textures.Clear();
-            positions.Clear();
             float x = viewport.X;
             for (int i = 0; i < assetNames.Count; i++)
             {
