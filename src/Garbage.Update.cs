@@ -10,8 +10,9 @@ namespace G_MEN
         /// <summary>
         /// Runs once per frame and dispatches on gameState. Every branch polls input fresh with
         /// GetState rather than reading the cached current states, so the checks below act on
-        /// whether a button is held, not on a new press. A state change made here takes effect from
-        /// the next frame; the rest of the current branch still runs to the end.
+        /// whether a button is held, not on a new press. Only the title screen's B also reads the
+        /// previous states, so that it quits on a new press alone. A state change made here takes
+        /// effect from the next frame; the rest of the current branch still runs to the end.
         /// </summary>
         protected override void Update(GameTime gameTime)
         {
@@ -64,8 +65,9 @@ namespace G_MEN
                     }
                     // This if has no braces, so only the Exit call is conditional. B quits from
                     // the title screen even if a transition above was set earlier in the same
-                    // frame.
-                    if (GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)).Buttons.B == ButtonState.Pressed || Keyboard.GetState().IsKeyDown(Keys.B) == true)
+                    // frame. It must be a new press, up in the previous snapshot, so that a B held
+                    // on from a pause screen leaves the player on the title screen.
+                    if ((GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)).Buttons.B == ButtonState.Pressed && previousGamePadState.Buttons.B == ButtonState.Released) || (Keyboard.GetState().IsKeyDown(Keys.B) == true && previousKeyboardState.IsKeyUp(Keys.B) == true))
 
                         this.Exit();
                     break;

@@ -213,8 +213,14 @@ namespace Garbage.Tests
             d.Get<Player>("player").Health = 3;
             d.State = States.Playing;
             d.Press(Keys.P);
-            d.Press(Keys.B);
+            d.Hold(Keys.B);
+            d.Frames(5);
             AssertFreshRun(d);
+            Assert.False(d.Exited);
+            d.Hold();
+            d.Frames(1);
+            d.Press(Keys.B);
+            Assert.True(d.Exited);
         }
 
         [Fact]
