@@ -4,8 +4,8 @@ using Microsoft.Xna.Framework.Graphics;
 namespace G_MEN
 {
     /// <summary>
-    /// A recycle bin moves like a garbage bin, 10.8 per update, deals no damage and is worth 0: it
-    /// is the wrong thing to collect.
+    /// A recycle bin moves like a garbage bin, 10.8 per update, deals no damage and is worth -5: it
+    /// is the wrong thing to collect, the garbage bin's value turned wrong as the blue bag is the bag's.
     /// </summary>
     class recyclebins
     {
@@ -38,7 +38,7 @@ namespace G_MEN
             Health = 10;
             Damage = 0;
             recyclebinMoveSpeed = 10.8f;
-            Value = 0;
+            Value = -5;
         }
         public void Update(GameTime gameTime)
         {

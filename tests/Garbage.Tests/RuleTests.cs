@@ -103,7 +103,7 @@ namespace Garbage.Tests
             Assert.Equal(104, d.Get<int>("score"));
             d.Spawn<recyclebins>("AddRecyclebins", "recyclebins", truck.Position);
             d.Frames(1);
-            Assert.Equal(104, d.Get<int>("score"));
+            Assert.Equal(99, d.Get<int>("score"));
             Assert.NotEmpty(d.Get<List<Animation>>("wrongcollection"));
             Assert.Equal(1500, truck.Health);
         }
@@ -135,7 +135,7 @@ namespace Garbage.Tests
                 else
                 {
                     Assert.Equal(0, (int)mover.Damage);
-                    Assert.InRange((int)mover.Value, -1, 5);
+                    Assert.InRange((int)mover.Value, -5, 5);
                 }
 
                 while (mover.Position.X >= -mover.Width)
