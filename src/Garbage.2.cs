@@ -113,7 +113,7 @@ namespace G_MEN {
             Animation can = new Animation();
             can.Initialize(canTexture, Vector2.Zero, 30, 42, 2, 30, Color.White, 1f, true);
             // Cans draw their row from random8, the same generator the energy drinks use.
-            Vector2 position = new Vector2(GraphicsDevice.Viewport.Width + bagTexture.Width / 2, random8.Next(100, GraphicsDevice.Viewport.Height - 100));
+            Vector2 position = new Vector2(GraphicsDevice.Viewport.Width + canTexture.Width / 2, random8.Next(100, GraphicsDevice.Viewport.Height - 100));
             cans bottle = new cans();
             bottle.Initialize(can, position);
             cans.Add(bottle);
@@ -258,8 +258,8 @@ namespace G_MEN {
                 // The loop runs from the last index down so RemoveAt(i) never shifts an entry that
                 // has not been visited yet.
                 bags[i].Update(gameTime);
-                // A bag that is inactive with health above zero stays in the list, since removal
-                // happens only inside the health check.
+                // An inactive bag is removed whatever its health. Only one whose health is used up
+                // counts, so a bag that leaves the screen uncollected is dropped for nothing.
                 if (bags[i].Active == false) {
                     if (bags[i].Health <= 0) {
                         // Scores 9, 34, 69, 119 and 199 are checked before the value is added, so
@@ -276,9 +276,9 @@ namespace G_MEN {
                             collectionSound.Play();
                             score += bags[i].Value;
                         }
-                        // The bag is removed only after its position has been used for the effect.
-                        bags.RemoveAt(i);
                     }
+                    // The bag is removed only after its position has been used for the effect.
+                    bags.RemoveAt(i);
                 }
             }
         }
@@ -312,8 +312,8 @@ namespace G_MEN {
                             collectionSound.Play(); collectionSound.Play(); collectionSound.Play(); collectionSound.Play();
                             score += garbagebins[i].Value;
                         }
-                        garbagebins.RemoveAt(i);
                     }
+                    garbagebins.RemoveAt(i);
                 }
             }
         }
@@ -345,8 +345,8 @@ namespace G_MEN {
                             collectionSound.Play(); beesound.Play();
                             score += bees[i].Value;
                         }
-                        bees.RemoveAt(i);
                     }
+                    bees.RemoveAt(i);
                 }
             }
         }
@@ -385,8 +385,8 @@ namespace G_MEN {
                             score += hobos[i].Value;
                             timecounter -= 4;
                         }
-                        hobos.RemoveAt(i);
                     }
+                    hobos.RemoveAt(i);
                 }
             }
         }
@@ -419,8 +419,8 @@ namespace G_MEN {
                             score += cans[i].Value;
                             timecounter -= 4;
                         }
-                        cans.RemoveAt(i);
                     }
+                    cans.RemoveAt(i);
                 }
             }
         }
@@ -682,10 +682,9 @@ namespace G_MEN {
                             score += lateputouts[i].Value;
                             collectionSound.Play(); casualtySound.Play();
                         }
-                        // Removal happens only at zero health, so an inactive late put-out with
-                        // health left stays in the list.
-                        lateputouts.RemoveAt(i);
                     }
+                    // An inactive late put-out is removed whatever its health.
+                    lateputouts.RemoveAt(i);
                 }
             }
         }

@@ -413,6 +413,7 @@ public partial class Garbage : Game
                    // The damage has already been read from projectiles[i] on the line above, so it
                    // must be taken before RemoveAt.
                    projectiles.RemoveAt(i);
+                   i--;
                    shotsound.Play();
                    // The knockout check runs after the sound, so the shot is heard even on the
                    // fatal hit.
@@ -569,6 +570,7 @@ public partial class Garbage : Game
                {
                    tandem.Health -= projectiles[i].Damage;
                    projectiles.RemoveAt(i);
+                   i--;
                    shotsound.Play();
                    if (tandem.Health <= 0)
                        tandem.Active = false;
@@ -750,6 +752,7 @@ public partial class Garbage : Game
                {
                    bin.Health -= projectiles[i].Damage;
                    projectiles.RemoveAt(i);
+                   i--;
                    shotsound.Play();
                    if (bin.Health <= 0)
                        bin.Active = false;
@@ -771,6 +774,7 @@ public partial class Garbage : Game
                    gameState = GameStates.EnergyDrink;
                    // Damage is read from energydrinks[i] before RemoveAt drops it.
                    energydrinks.RemoveAt(i);
+                   i--;
 
                    // Entering boosted mode does not protect the bin. The knockout check still
                    // applies to the drink's damage.
@@ -992,6 +996,7 @@ public partial class Garbage : Game
                {
                    rearloader.Health -= projectiles[i].Damage;
                    projectiles.RemoveAt(i);
+                   i--;
                    shotsound.Play();
                    if (rearloader.Health <= 0)
                        rearloader.Active = false;
@@ -1012,6 +1017,7 @@ public partial class Garbage : Game
                    // test the rear loader for the rest of this frame.
                    gameState = GameStates.EnergyDrink;
                    energydrinks.RemoveAt(i);
+                   i--;
 
                    // The rear loader is still knocked out if the drink's damage takes its Health
                    // to zero or below.

@@ -54,9 +54,10 @@ namespace GMEN
         public void Update()
         {
        
-            // Moves left a fixed 20 pixels per call, not scaled by elapsed time.
+            // Moves left a fixed 20 pixels per call, not scaled by elapsed time, and goes inactive
+            // once the whole sprite is past the left edge.
             Position.X -= projectileMoveSpeed;
-            if (Position.X + Texture.Width / 2 > viewport.Width)
+            if (Position.X + Texture.Width / 2 < 0)
                 Active = false;
         }
         public void Draw(SpriteBatch spriteBatch)

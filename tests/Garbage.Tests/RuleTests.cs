@@ -69,6 +69,31 @@ namespace Garbage.Tests
             Assert.DoesNotContain(shot, d.Get<List<Projectile>>("projectiles"));
             Assert.Empty(d.Get<List<hobos>>("hobos"));
             Assert.Equal(22, d.Get<int>("score"));
+
+            // A shot goes once it has left on the left, not while it is still to come from the
+            // right.
+            Projectile gone = new Projectile();
+            gone.Initialize(d.Game.GraphicsDevice.Viewport, laser, new Vector2(-100, 20));
+            Projectile coming = new Projectile();
+            coming.Initialize(d.Game.GraphicsDevice.Viewport, laser, new Vector2(900, 20));
+            d.Get<List<Projectile>>("projectiles").AddRange(new[] { gone, coming });
+            d.Frames(1);
+            Assert.DoesNotContain(gone, d.Get<List<Projectile>>("projectiles"));
+            Assert.Contains(coming, d.Get<List<Projectile>>("projectiles"));
+
+            // In the endless mode, what leaves the screen uncollected is dropped and counts
+            // nothing.
+            d.State = States.Infinate;
+            d.Spawn<bags>("AddBags", "bags", new Vector2(-200, 200));
+            d.Spawn<hobos>("AddHobo", "hobos", new Vector2(-200, 200));
+            d.Spawn<cans>("AddCans", "cans", new Vector2(-200, 200));
+            d.Spawn<garbagebins>("AddGarbagebins", "garbagebins", new Vector2(-200, 200));
+            d.Spawn<bees>("AddBees", "bees", new Vector2(-200, 200));
+            d.Spawn<lateputout>("Addlateputout", "lateputouts", new Vector2(300, -500));
+            d.Frames(1);
+            foreach (string list in new[] { "bags", "hobos", "cans", "garbagebins", "bees", "lateputouts" })
+                Assert.DoesNotContain(d.Get<System.Collections.IList>(list).Cast<dynamic>(), item => item.Position.X < 0 || item.Position.Y < 0);
+            Assert.Equal(22, d.Get<int>("score"));
         }
 
         [Fact]
