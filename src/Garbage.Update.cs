@@ -10,9 +10,10 @@ namespace G_MEN
         /// <summary>
         /// Runs once per frame and dispatches on gameState. Every branch polls input fresh with
         /// GetState rather than reading the cached current states, so the checks below act on
-        /// whether a button is held, not on a new press. Only the title screen's B also reads the
-        /// previous states, so that it quits on a new press alone. A state change made here takes
-        /// effect from the next frame; the rest of the current branch still runs to the end.
+        /// whether a button is held, not on a new press. Only the title screen's B and the endless
+        /// mode's pad Y also read the previous states, so that they act on a new press alone. A
+        /// state change made here takes effect from the next frame; the rest of the current branch
+        /// still runs to the end.
         /// </summary>
         protected override void Update(GameTime gameTime)
         {
@@ -92,16 +93,14 @@ namespace G_MEN
                         this.Exit();
                     break;
 
-                // Geny binds a controller to logical gamer One. All four pad indices, 0 to 3, are
-                // scanned, and the first pad whose A is held gets the binding. Later iterations
-                // can overwrite it within the same frame.
+                // Geny binds a controller to logical gamer One. The pad indices 0 to 3 are scanned
+                // in order, and the first pad whose A is held gets the binding.
                 case GameStates.Geny:
                     {
                         for (int i = 0; i < 4; i++)
                         {
-                            // The keyboard test does not depend on i. With A held on the keyboard,
-                            // every iteration matches, so the final binding is PlayerIndex.Four (i
-                            // = 3), whatever pads are connected.
+                            // The keyboard test does not depend on i, so A on the keyboard binds
+                            // PlayerIndex.One, the first index scanned.
                             if (GamePad.GetState((PlayerIndex)i).Buttons.A == ButtonState.Pressed || Keyboard.GetState().IsKeyDown(Keys.A) == true)
                             {
                                 // From here on, every GetPlayerIndex(LogicalGamerIndex.One) call
@@ -111,6 +110,7 @@ namespace G_MEN
 
                                 previousGamePadState = currentGamePadState;
                                 previousKeyboardState = currentKeyboardState;
+                                break;
                             }
                         }
                     }
@@ -490,6 +490,7 @@ namespace G_MEN
                     if (GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)).Buttons.Y == ButtonState.Pressed || Keyboard.GetState().IsKeyDown(Keys.P) == true)
                     {
                         gameState = GameStates.Paused6;
+                        infinatePaused = false;
                         previousGamePadState = currentGamePadState;
                         previousKeyboardState = currentKeyboardState;
                     }
@@ -785,11 +786,14 @@ namespace G_MEN
                     // being full.
                     energydrinktime = 10;
 
-                    if (GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)).Buttons.Y == ButtonState.Pressed || Keyboard.GetState().IsKeyDown(Keys.P) == true)
+                    // The pad's Y must be a new press, since Y on the select screen starts this
+                    // mode and may still be held.
+                    if ((GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)).Buttons.Y == ButtonState.Pressed && previousGamePadState.Buttons.Y == ButtonState.Released) || Keyboard.GetState().IsKeyDown(Keys.P) == true)
                     {
                         // The pause goes to Paused6, which is the same pause state Bin uses.
-                        // Resuming with A from Paused6 always goes to Bin.
+                        // infinatePaused makes A on Paused6 resume this mode, not Bin.
                         gameState = GameStates.Paused6;
+                        infinatePaused = true;
                         previousGamePadState = currentGamePadState;
                         previousKeyboardState = currentKeyboardState;
                     }
@@ -991,11 +995,11 @@ namespace G_MEN
                     }
                     break;
 
-                // Paused6 is shared by Bin and Infinate, and it always resumes into Bin.
+                // Paused6 is shared by Bin and Infinate, and it resumes the one that paused.
                 case GameStates.Paused6:
                     if (GamePad.GetState(LogicalGamer.GetPlayerIndex(LogicalGamerIndex.One)).Buttons.A == ButtonState.Pressed || Keyboard.GetState().IsKeyDown(Keys.A) == true)
                     {
-                        gameState = GameStates.Bin;
+                        gameState = infinatePaused ? GameStates.Infinate : GameStates.Bin;
                         previousGamePadState = currentGamePadState;
                         previousKeyboardState = currentKeyboardState;
                     }

@@ -22,6 +22,9 @@ namespace G_MEN
         
         int timecounter = 60;
         int energydrinktime = 10;
+        // Set when Infinate pauses into Paused6 and cleared when Bin does, so that A on Paused6
+        // resumes the mode that paused.
+        bool infinatePaused = false;
         int score = 0;
 
         Player player;

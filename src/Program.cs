@@ -1,5 +1,5 @@
 namespace G_MEN {
-#if WINDOWS || LINUX
+#if LINUX
     /// <summary>
     /// The main class.
     /// </summary>

@@ -47,8 +47,8 @@ namespace Garbage.Tests
             {
                 d.Press(Keys.A);
                 Assert.Equal(States.TitleScreen, d.State);
-                // The keyboard's A matches every pad index, so the last one scanned is bound.
-                Assert.Equal(PlayerIndex.Four, G_MEN.Garbage.LogicalGamer.GetPlayerIndex(G_MEN.Garbage.LogicalGamerIndex.One));
+                // The keyboard's A matches at the first pad index scanned, which is bound.
+                Assert.Equal(PlayerIndex.One, G_MEN.Garbage.LogicalGamer.GetPlayerIndex(G_MEN.Garbage.LogicalGamerIndex.One));
             }
             finally
             {
@@ -197,7 +197,7 @@ namespace Garbage.Tests
             {
                 (States.Playing, States.Paused), (States.Pickup, States.Paused2), (States.Haulall, States.Paused3),
                 (States.Shupak, States.Paused4), (States.Tandem, States.Paused5), (States.Bin, States.Paused6),
-                (States.EnergyDrink, States.Paused7),
+                (States.EnergyDrink, States.Paused7), (States.Infinate, States.Paused6),
             };
             foreach (var (level, paused) in levels)
             {
