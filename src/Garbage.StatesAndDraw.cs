@@ -83,9 +83,9 @@ public enum LogicalGamerIndex
     Four,
 }
 
-public SpriteFont font1 { get; set; }
+public SpriteFont titleFont { get; set; }
 
-public SpriteFont font2 { get; set; }
+public SpriteFont timerFont { get; set; }
 
 /// <summary>
 /// Only one state is current, so at most one screen block runs. The gameplay states run the shared
@@ -104,7 +104,7 @@ protected override void Draw(GameTime gameTime)
     if (gameState == GameStates.Gameover2)
     {
         spriteBatch.Begin();
-        spriteBatch.Draw(gameoverScreen2, Vector2.Zero, Color.White);
+        spriteBatch.Draw(deadScreen, Vector2.Zero, Color.White);
         spriteBatch.End();
     }
 
@@ -215,8 +215,8 @@ protected override void Draw(GameTime gameTime)
         // Positions are offsets from TitleSafeArea so the text stays inside the part of a TV
         // picture that is not cut off. Bags sit at +475, time at +255, and the hint at +225 one
         // row lower.
-        spriteBatch.DrawString(font2,"Bags:" + score, new Vector2 (GraphicsDevice.Viewport.TitleSafeArea.X + 475, GraphicsDevice.Viewport.TitleSafeArea.Y),Color.Black);
-        spriteBatch.DrawString(font2, "Time:" + timecounter, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X + 255, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.Purple);
+        spriteBatch.DrawString(timerFont,"Bags:" + score, new Vector2 (GraphicsDevice.Viewport.TitleSafeArea.X + 475, GraphicsDevice.Viewport.TitleSafeArea.Y),Color.Black);
+        spriteBatch.DrawString(timerFont, "Time:" + timecounter, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X + 255, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.Purple);
         spriteBatch.DrawString(font, "Press Y to pause game", new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X + 225, GraphicsDevice.Viewport.TitleSafeArea.Y + 30), Color.Black);
         // The batch uses the default deferred order, so sprites appear in call order. Each list
         // below is painted over the ones before it, with bags at the bottom and bees on top.
@@ -393,7 +393,7 @@ protected override void Draw(GameTime gameTime)
         // other vehicle blocks draw the text first.
         player.Draw(spriteBatch);
 
-        spriteBatch.DrawString(font2, "Health:" + player.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
+        spriteBatch.DrawString(timerFont, "Health:" + player.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
         // The count is fixed text and is not computed from score.
         spriteBatch.DrawString(font, "Bags needed for next upgrade = 10", new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X + 200, GraphicsDevice.Viewport.TitleSafeArea.Y + 385), Color.Black);
 
@@ -404,7 +404,7 @@ protected override void Draw(GameTime gameTime)
     {
         spriteBatch.Begin();
 
-        spriteBatch.DrawString(font2, "Health:" + pickuptruck.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
+        spriteBatch.DrawString(timerFont, "Health:" + pickuptruck.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
         spriteBatch.DrawString(font, "Bags needed for next upgrade = 35", new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X + 200, GraphicsDevice.Viewport.TitleSafeArea.Y + 385), Color.Black);
 
         pickuptruck.Draw(spriteBatch);
@@ -415,7 +415,7 @@ protected override void Draw(GameTime gameTime)
     {
         spriteBatch.Begin();
 
-        spriteBatch.DrawString(font2, "Health:" + haulall.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
+        spriteBatch.DrawString(timerFont, "Health:" + haulall.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
         spriteBatch.DrawString(font, "Bags needed for next upgrade = 70", new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X + 200, GraphicsDevice.Viewport.TitleSafeArea.Y + 385), Color.Black);
 
         haulall.Draw(spriteBatch);
@@ -426,7 +426,7 @@ protected override void Draw(GameTime gameTime)
     {
         spriteBatch.Begin();
 
-        spriteBatch.DrawString(font2, "Health:" + shupak.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
+        spriteBatch.DrawString(timerFont, "Health:" + shupak.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
         spriteBatch.DrawString(font, "Bags needed for next upgrade = 120", new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X + 200, GraphicsDevice.Viewport.TitleSafeArea.Y + 385), Color.Black);
 
         shupak.Draw(spriteBatch);
@@ -437,7 +437,7 @@ protected override void Draw(GameTime gameTime)
     {
         spriteBatch.Begin();
 
-        spriteBatch.DrawString(font2, "Health:" + tandem.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
+        spriteBatch.DrawString(timerFont, "Health:" + tandem.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
         spriteBatch.DrawString(font, "Bags needed for next upgrade = 200", new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X + 200, GraphicsDevice.Viewport.TitleSafeArea.Y + 385),Color.Black);
 
         tandem.Draw(spriteBatch);
@@ -448,7 +448,7 @@ protected override void Draw(GameTime gameTime)
     {
         spriteBatch.Begin();
 
-        spriteBatch.DrawString(font2, "Health:" + bin.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
+        spriteBatch.DrawString(timerFont, "Health:" + bin.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
         spriteBatch.DrawString(font, "Bags needed for end of day = 350", new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X + 200, GraphicsDevice.Viewport.TitleSafeArea.Y + 385), Color.Black);
 
         bin.Draw(spriteBatch);
@@ -460,7 +460,7 @@ protected override void Draw(GameTime gameTime)
     {
         spriteBatch.Begin();
 
-        spriteBatch.DrawString(font2, "Health:" + rearloader.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
+        spriteBatch.DrawString(timerFont, "Health:" + rearloader.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
         spriteBatch.DrawString(font, "Bags needed for end of day = 350", new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X + 200, GraphicsDevice.Viewport.TitleSafeArea.Y + 385), Color.Black);
 
         rearloader.Draw(spriteBatch);
@@ -472,7 +472,7 @@ protected override void Draw(GameTime gameTime)
      {
          spriteBatch.Begin();
 
-         spriteBatch.DrawString(font2, "Health:" + bin.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
+         spriteBatch.DrawString(timerFont, "Health:" + bin.Health, new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X, GraphicsDevice.Viewport.TitleSafeArea.Y), Color.White);
          spriteBatch.DrawString(font, "Bags needed for end of day = 350", new Vector2(GraphicsDevice.Viewport.TitleSafeArea.X + 200, GraphicsDevice.Viewport.TitleSafeArea.Y + 385), Color.Black);
 
          bin.Draw(spriteBatch);

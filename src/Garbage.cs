@@ -223,7 +223,7 @@ namespace G_MEN
         Texture2D titleScreen;
         Texture2D gameoverScreen;
         Texture2D instructionsScreen;
-        Texture2D gameoverScreen2;
+        Texture2D deadScreen;
         Texture2D creditsScreen;
         Texture2D victoryScreen;
         Texture2D pauseScreen;
@@ -574,7 +574,7 @@ namespace G_MEN
 
             titleScreen = Content.Load<Texture2D>("titlescreen");
             gameoverScreen = Content.Load<Texture2D>("gameover");
-            gameoverScreen2 = Content.Load<Texture2D>("deadscreen"); ;
+            deadScreen = Content.Load<Texture2D>("deadscreen");
             instructionsScreen = Content.Load<Texture2D>("instructions2");
             victoryScreen = Content.Load<Texture2D>("victoryscreen");
             creditsScreen = Content.Load<Texture2D>("credits");
@@ -588,8 +588,8 @@ namespace G_MEN
 
 
             font = Content.Load<SpriteFont>("cool");
-            font2 = Content.Load<SpriteFont>("timer");
-            font1 = Content.Load<SpriteFont>("Title");
+            timerFont = Content.Load<SpriteFont>("timer");
+            titleFont = Content.Load<SpriteFont>("Title");
 
             caraccidentSound = Content.Load<SoundEffect>("carcrash");
             applauseSound = Content.Load<SoundEffect>("Applause");

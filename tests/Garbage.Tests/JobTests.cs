@@ -35,8 +35,8 @@ namespace Garbage.Tests
                 if (field.FieldType == typeof(Texture2D) || field.FieldType == typeof(SoundEffect) || field.FieldType == typeof(Song))
                     Assert.True(field.GetValue(d.Game) != null, field.Name + " is not loaded");
             }
-            Assert.NotNull(d.Game.font1);
-            Assert.NotNull(d.Game.font2);
+            Assert.NotNull(d.Game.titleFont);
+            Assert.NotNull(d.Game.timerFont);
         }
 
         [Fact]
