@@ -105,18 +105,18 @@ namespace G_MEN {
             bee.Initialize(beetexture, Vector2.Zero, 47, 61, 3, 30, Color.White, 1f, true);
             // The row range needs a viewport at least 200 pixels high, or Random.Next throws.
             Vector2 position = new Vector2(GraphicsDevice.Viewport.Width + beetexture.Width / 2, random.Next(100, GraphicsDevice.Viewport.Height - 100));
-            bees baby = new bees();
-            baby.Initialize(bee, position);
-            bees.Add(baby);
+            bees mybee = new bees();
+            mybee.Initialize(bee, position);
+            bees.Add(mybee);
         }
         private void AddCans() {
             Animation can = new Animation();
             can.Initialize(canTexture, Vector2.Zero, 30, 42, 2, 30, Color.White, 1f, true);
             // Cans draw their row from random8, the same generator the energy drinks use.
             Vector2 position = new Vector2(GraphicsDevice.Viewport.Width + canTexture.Width / 2, random8.Next(100, GraphicsDevice.Viewport.Height - 100));
-            cans bottle = new cans();
-            bottle.Initialize(can, position);
-            cans.Add(bottle);
+            cans mycan = new cans();
+            mycan.Initialize(can, position);
+            cans.Add(mycan);
         }
         private void AddEnergydrinks() {
             Animation energydrink = new Animation();
@@ -225,20 +225,20 @@ namespace G_MEN {
         }
         private void Addlateputout() {
             // Create an animation
-            Animation latedog = new Animation();
+            Animation lateputoutAnimation = new Animation();
             // initialize the animation
-            latedog.Initialize(lateputoutTexture, Vector2.Zero, 100, 60, 8, 30, Color.White, 1f, true);
+            lateputoutAnimation.Initialize(lateputoutTexture, Vector2.Zero, 100, 60, 8, 30, Color.White, 1f, true);
             // Randomly generate a position off screen
             Vector2 position = new Vector2(
                 random2.Next(100, GraphicsDevice.Viewport.Width - 100),
                 GraphicsDevice.Viewport.Height + lateputoutTexture.Height / 2);
             // Create the late put-out according to the arguments
-            lateputout latedoggy = new lateputout();
+            lateputout mylateputout = new lateputout();
             // Unlike the others, this enemy enters from below the bottom edge at a random column,
             // so the viewport must be at least 200 pixels wide.
-            latedoggy.Initialize(latedog, position);
+            mylateputout.Initialize(lateputoutAnimation, position);
             // add it to the list of late put-outs
-            lateputouts.Add(latedoggy);
+            lateputouts.Add(mylateputout);
         }
         // _ Updating the enemies _
         // bags
