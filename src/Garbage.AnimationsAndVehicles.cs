@@ -638,8 +638,7 @@ namespace G_MEN
         }
 
         /// <summary>
-        /// In the shown code this method checks only for victory. No timer or health check ends the
-        /// game here.
+        /// This method checks only for victory. No timer or health check ends the game here.
         /// </summary>
         private void UpdateRearLoader(GameTime gameTime)
         // Update the Rear Loader truck

@@ -502,8 +502,7 @@ namespace G_MEN
                     base.Update(gameTime);
 
                     Updatebikes(gameTime);
-                    // UpdateEnergydrinks runs only in Bin and Infinate. It is the only update
-                    // shown here that is placed immediately after the bikes.
+                    // UpdateEnergydrinks runs only in Bin and Infinate, right after the bikes.
                     UpdateEnergydrinks(gameTime);
                     UpdateBikeaccidents(gameTime);
                     UpdateCollision();
@@ -781,9 +780,8 @@ namespace G_MEN
                 case GameStates.Infinate:
 
                     rearloader.Update(gameTime);
-                    // Set to 10 on every frame, as in Bin. Nothing shown in this method switches
-                    // Infinate to EnergyDrink, so any such switch relies on this value already
-                    // being full.
+                    // Set to 10 on every frame, as in Bin, so the switch to EnergyDrink that
+                    // UpdateCollision makes on an energy drink starts with a full boost.
                     energydrinktime = 10;
 
                     // The pad's Y must be a new press, since Y on the select screen starts this
