@@ -4,8 +4,8 @@ using Microsoft.Xna.Framework.Graphics;
 namespace G_MEN
 {
     /// <summary>
-    /// A blue bag drifts left at 2.7 per update with no damage, and its Value of -1 is the only
-    /// negative score here.
+    /// A blue bag drifts left at 2.7 per update with no damage, and its Value of -1 takes a point
+    /// off the score.
     /// </summary>
     class bluebags
     {
